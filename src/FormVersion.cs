@@ -110,6 +110,7 @@ namespace Nekoscape
 			this.button1.Size = new System.Drawing.Size(56, 32);
 			this.button1.TabIndex = 9;
 			this.button1.Text = "投稿";
+			this.button1.Click += new System.EventHandler(this.button1_Click);
 			// 
 			// axWebBrowser_ver
 			// 
