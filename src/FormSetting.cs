@@ -25,13 +25,14 @@ namespace Nekoscape
 		public FormSetting()
 		{
 			InitializeComponent();
-			// The key is opened read-only and the values are read as strings.
+			// The key is opened read-only and the values are read as strings. Until the first save
+			// the key is missing, and then every value counts as missing.
 			RegistryKey lkey = Registry.CurrentUser.OpenSubKey
 				(@"Software\" + APL_NAME, false);
-			textBox_img.Text = (string)lkey.GetValue("Setting_ImgDir", "");
+			textBox_img.Text = (string)lkey?.GetValue("Setting_ImgDir", "") ?? "";
 			// The checkbox is saved as a bool, which the registry stores as the text "True" or
 			// "False". A missing value counts as checked.
-			if(((string)lkey.GetValue("Setting_SuitoriMessage", "True")).Equals("True"))
+			if(((string)lkey?.GetValue("Setting_SuitoriMessage", "True") ?? "True").Equals("True"))
 			{
 				this.checkBox_suitoriMessage.Checked = true;
 			}
@@ -39,7 +40,7 @@ namespace Nekoscape
 			{
 				this.checkBox_suitoriMessage.Checked = false;
 			}
-			lkey.Close();
+			lkey?.Close();
 		}
 
 		/// <summary>
