@@ -165,6 +165,11 @@ namespace Nekoscape
 					}
 					targetWords[maxWord] = maxWord;
 				}
+				// 数えた単語がひとつもなければ、要約も空のまま返す。
+				if(targetWords.Count == 0)
+				{
+					return returnText;
+				}
 				ICollection collTargetWords = targetWords.Keys;
 				//targetWordsの取得
 				//targetWordsを含む文字列を取り出す。
@@ -174,10 +179,9 @@ namespace Nekoscape
 				foreach(string word in collTargetWords)
 				{
 					/* Ｗindows用正規表現 */
-					middle += word + "|";
+					middle += Regex.Escape(word) + "|";
 				}
-				// Drops the trailing "|". With no counted words the pattern becomes ")", fails to
-				// parse, and lands in the catch.
+				// Drops the trailing "|".
 				middle = middle.Substring(0,middle.Length-1) + ")";
 				pattern += middle;
 				pattern += @"([^ 、。,.,!-/:-@[-`■<>]+[ 、。,.,!-/:-@[-`■<>]?)";

@@ -44,10 +44,9 @@ namespace Nekoscape
 		/// </summary>
 		public static string getMessage (Exception e) 
 		{
-			// e must not be null, since both e.ToString() and e.Message are read. The caller
-			// receives e.Message.
+			// e must not be null, since its type is read.
 			string errorMessage = NekoMessage.NEKO_MESSAGE_10001;
-			if(e.ToString().Equals("NullReferenceException"))
+			if(e.GetType().Name.Equals("NullReferenceException"))
 			{
 				errorMessage = NekoMessage.NEKO_MESSAGE_10002;
 			}
@@ -56,7 +55,7 @@ namespace Nekoscape
 				errorMessage = NekoMessage.NEKO_MESSAGE_10001;
 			}
 
-			return e.Message;
+			return errorMessage;
 		}
 	}
 }

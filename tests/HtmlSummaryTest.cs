@@ -23,10 +23,13 @@ public class HtmlSummaryTest
 		Assert.StartsWith(header, Summarize(url, PAGE));
 	}
 
-	[Fact]
-	public void KeepsEachSentenceOfTheFrequentWordOnce()
+	// 「1+1」のように正規表現の記号を含む単語でも、その文を取り出す。
+	[Theory]
+	[InlineData(PAGE, "ネコ")]
+	[InlineData("今日は1+1が来た。\r\n明日も1+1が来る。\r\n雨が降った。\r\n", "1+1")]
+	public void KeepsEachSentenceOfTheFrequentWordOnce(string page, string word)
 	{
-		Assert.Equal("ページタイプ：ふつうの\r\n今日はネコが来た。\r\n\r\n明日もネコが来る。\r\n",
-			Summarize("http://example.com/", PAGE));
+		Assert.Equal("ページタイプ：ふつうの\r\n今日は" + word + "が来た。\r\n\r\n明日も" + word + "が来る。\r\n",
+			Summarize("http://example.com/", page));
 	}
 }

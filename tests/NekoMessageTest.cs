@@ -8,8 +8,9 @@ using Xunit;
 public class NekoMessageTest
 {
 	[Fact]
-	public void GivesTheExceptionsMessage()
+	public void GivesTheMessageForAnUnknownError()
 	{
-		Assert.Equal("だめでした", NekoMessage.getMessage(new InvalidOperationException("だめでした")));
+		Assert.Equal("原因不明のエラーが発生しました。落ち着いてください。",
+			NekoMessage.getMessage(new InvalidOperationException("だめでした")));
 	}
 }
