@@ -182,7 +182,7 @@ namespace Nekoscape
 
 		private void FormVersion_Load(object sender, System.EventArgs e)
 		{
-			System.Drawing.Drawing2D.GraphicsPath       aa = new System.Drawing.Drawing2D.GraphicsPath()     ;
+			System.Drawing.Drawing2D.GraphicsPath       path = new System.Drawing.Drawing2D.GraphicsPath()     ;
 			int w = this.Size.Width;
 			int h = this.Size.Height;
 			Point p1, p2 ,p3 ,p4  ,p5 ,p6 ,p7 ,p8 ,p9 ,p10  ,p11  ,p12;
@@ -202,25 +202,19 @@ namespace Nekoscape
 			p11 = new Point( 300 * w / 300 ,   225 * h / 300 );
 			p12 = new Point( 250 * w / 300 ,   300 * h / 300 );
 
-			Point[]               po2d = { p1, p2, p3, p4 ,p5 ,p6 ,p7 ,p8 ,p9 ,p10 ,p11 ,p12};
+			Point[]               points = { p1, p2, p3, p4 ,p5 ,p6 ,p7 ,p8 ,p9 ,p10 ,p11 ,p12};
 
-			aa.AddPolygon( po2d );
+			path.AddPolygon( points );
 			// Only the polygon stays visible and clickable. The region is built once at Load, so a
 			// later resize keeps the old shape.
-			this.Region = new Region( aa );
+			this.Region = new Region( path );
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)
 		{
-			int a = 0;
 			Assembly myAssembly = Assembly.GetExecutingAssembly();
 
-			a = 1;
-			string pathFile = myAssembly.GetName().Name + ".test.wav";
-
 			MessageBox.Show( myAssembly.GetName().Name );
-			
-			a = 2;
 		}
 
 
