@@ -103,7 +103,7 @@ namespace Nekoscape
 				MatchCollection mch2 = Regex.Matches(text 
 					, @"([あ-ん]+)|([ア-ンー]+)|([A-z]+)|([ 、。,.,!-/:-@[-`■<>])|([^あ-んア-ンーA-z]+)");
 
-				Hashtable myHashtable2 = new Hashtable();
+				Hashtable wordCounts = new Hashtable();
 				string myWord;
 				//HTML中における文字別出現頻度を調べる。
 				foreach(Match dmch in mch2)
@@ -112,20 +112,20 @@ namespace Nekoscape
 					// One-character tokens and stop words are never counted.
 					if(myWord.Length >= minLength && m_stopWord[myWord]==null)
 					{
-						if(myHashtable2[myWord]==null)
+						if(wordCounts[myWord]==null)
 						{
-							myHashtable2[myWord] = 1;
+							wordCounts[myWord] = 1;
 
 						}
 						else
 						{
-							myHashtable2[myWord] = (int)myHashtable2[myWord] + 1;
+							wordCounts[myWord] = (int)wordCounts[myWord] + 1;
 						}
 					}
 				}
 
 				//HT中の文字種類数をＭとする。
-				int M = myHashtable2.Count;
+				int M = wordCounts.Count;
 				// The keyword count is the square root of 5% of the distinct words, kept within 1
 				// to 8. For example, 500 words give 5, 2000 give 8, and under 20 give 1.
 				int targetWordCounts = (int)Math.Sqrt(M*0.05);
@@ -138,7 +138,7 @@ namespace Nekoscape
 					targetWordCounts = 1;
 				}
 				//キーを取得
-				ICollection collKeys = myHashtable2.Keys;
+				ICollection collKeys = wordCounts.Keys;
 				Hashtable targetWords = new Hashtable();
 				//要約対象になる文字数を取得
 				while(targetWords.Count<targetWordCounts)
@@ -151,7 +151,7 @@ namespace Nekoscape
 						// Each pass takes the most frequent word not yet chosen. On a tie, the
 						// word met first in hashtable order wins.
 						if(targetWords[aWord]==null
-							&& (maxWord.Equals("") || (int)myHashtable2[aWord] > (int)myHashtable2[maxWord]))
+							&& (maxWord.Equals("") || (int)wordCounts[aWord] > (int)wordCounts[maxWord]))
 						{
 							maxWord = aWord;
 						}
