@@ -22,7 +22,7 @@ namespace Nekoscape
 		/// </summary>
 		[DllImport("winmm.dll")]
 		static extern int mciSendString(
-			string s1,StringBuilder s2, int i1, int i2);
+			string command,StringBuilder returnString, int returnLength, int hwndCallback);
 
 		/// <summary>
 		/// This is a shared 32-character reply buffer, so longer status replies are cut off.
